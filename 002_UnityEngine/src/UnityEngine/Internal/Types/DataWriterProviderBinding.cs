@@ -1,0 +1,23 @@
+namespace UnityEngine.Internal.Types {
+    
+    using System;
+    using JsonFx.Json;
+    using UnityEngine;
+    
+    /// <summary>
+    /// Binds DataWriterProvider. CreateInstance builds a new one per call through its UIntPtr
+    /// constructor.
+    /// </summary>
+    public sealed class DataWriterProviderBinding : UnityEngine.Internal.__n0b3ddcca6940037450863792 {
+        
+        public override object CreateInstance() {
+            // UIntPtr.Zero is passed; no other constructor of this type is used here.
+            DataWriterProvider result = new DataWriterProvider(UIntPtr.Zero);
+            return result;
+        }
+        
+        public override System.Type GetSystemType() {
+            return typeof(DataWriterProvider);
+        }
+    }
+}

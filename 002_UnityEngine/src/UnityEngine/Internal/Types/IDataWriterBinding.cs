@@ -1,0 +1,17 @@
+namespace UnityEngine.Internal.Types {
+    
+    using System;
+    using JsonFx.Json;
+    using UnityEngine;
+    
+    /// <summary>
+    /// Binds the IDataWriter interface for lookup only; CreateInstance is not overridden, since
+    /// interfaces cannot be instantiated.
+    /// </summary>
+    public sealed class IDataWriterBinding : UnityEngine.Internal.__n0b3ddcca6940037450863792 {
+        
+        public override System.Type GetSystemType() {
+            return typeof(IDataWriter);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace UnityEngine.Internal.Types {
+    
+    using System;
+    using JsonFx.Json;
+    using UnityEngine;
+    
+    /// <summary>
+    /// Binds JsonMemberAttribute for type lookup only; this binding does not override
+    /// CreateInstance.
+    /// </summary>
+    public sealed class JsonMemberAttributeBinding : UnityEngine.Internal.__n0b3ddcca6940037450863792 {
+        
+        /// <summary>
+        /// Explicit empty constructor, no setup beyond the base.
+        /// </summary>
+        public JsonMemberAttributeBinding() {
+        }
+        
+        public override System.Type GetSystemType() {
+            return typeof(JsonMemberAttribute);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace UnityEngine.Internal.Types {
+    
+    using System;
+    using JsonFx.Json;
+    using UnityEngine;
+    
+    /// <summary>
+    /// Binds JsonReader. CreateInstance builds a new one per call through its UIntPtr constructor.
+    /// </summary>
+    public sealed class JsonReaderBinding : UnityEngine.Internal.__n0b3ddcca6940037450863792 {
+        
+        public override object CreateInstance() {
+            // UIntPtr.Zero is passed; no other constructor is used here.
+            JsonReader result = new JsonReader(UIntPtr.Zero);
+            return result;
+        }
+        
+        public override System.Type GetSystemType() {
+            return typeof(JsonReader);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace UnityEngine.Internal.Types {
+    
+    using System;
+    using JsonFx.Json;
+    using UnityEngine;
+    
+    /// <summary>
+    /// Binds TypeCoercionUtility. CreateInstance builds a new one per call through its UIntPtr
+    /// constructor.
+    /// </summary>
+    public sealed class TypeCoercionUtilityBinding : UnityEngine.Internal.__n0b3ddcca6940037450863792 {
+        
+        public override object CreateInstance() {
+            // UIntPtr.Zero is passed; no other constructor of this type is used here.
+            TypeCoercionUtility result = new TypeCoercionUtility(UIntPtr.Zero);
+            return result;
+        }
+        
+        public override System.Type GetSystemType() {
+            return typeof(TypeCoercionUtility);
+        }
+    }
+}
