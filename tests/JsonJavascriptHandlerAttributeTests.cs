@@ -40,6 +40,7 @@ namespace Tests
 		{
 			Assert.True(JsonJavascriptHandlerAttribute.IsJSHandler(Kind.Handler));
 			Assert.False(JsonJavascriptHandlerAttribute.IsJSHandler(Kind.Plain));
+			Assert.False(JsonJavascriptHandlerAttribute.IsJSHandler(Kind.Handler | (Kind)2));
 			Assert.True(JsonJavascriptHandlerAttribute.IsJSHandler(typeof(Marked).GetMethod("Handle").GetParameters()[0]));
 		}
 

@@ -19,8 +19,11 @@ namespace JsonFx {
             ICustomAttributeProvider provider = null;
             if (type.IsEnum) {
                 // An enum constant's attribute sits on the field of that name; a value matching no
-                // named constant makes GetName return null.
-                provider = type.GetField(System.Enum.GetName(type, value));
+                // named constant has no such field, so it is no handler.
+                string name = System.Enum.GetName(type, value);
+                if (name == null)
+                    return false;
+                provider = type.GetField(name);
             } else {
                 provider = value as ICustomAttributeProvider;
             }
