@@ -12,8 +12,7 @@ namespace UnityEngine.Internal.Types {
         
         public override object CreateInstance() {
             // UIntPtr.Zero is passed; no other constructor of this type is used here.
-            EcmaScriptIdentifier result = new EcmaScriptIdentifier(UIntPtr.Zero);
-            return result;
+            return new EcmaScriptIdentifier(UIntPtr.Zero);
         }
         
         public override System.Type GetSystemType() {

@@ -14,8 +14,7 @@ namespace UnityEngine.Internal.Types {
         
         public override object CreateInstance() {
             // Uses the uint constructor with zero rather than a parameterless one.
-            BoundInstanceType result = new BoundInstanceType(0u);
-            return result;
+            return new BoundInstanceType(0u);
         }
         
         public override System.Type GetSystemType() {

@@ -12,8 +12,7 @@ namespace UnityEngine.Internal.Types {
         
         public override object CreateInstance() {
             // UIntPtr.Zero is passed; no other constructor of this type is used here.
-            JsonDataWriter result = new JsonDataWriter(UIntPtr.Zero);
-            return result;
+            return new JsonDataWriter(UIntPtr.Zero);
         }
         
         public override System.Type GetSystemType() {

@@ -11,8 +11,7 @@ namespace UnityEngine.Internal.Types {
         
         public override object CreateInstance() {
             // UIntPtr.Zero is passed; no other constructor is used here.
-            JsonReader result = new JsonReader(UIntPtr.Zero);
-            return result;
+            return new JsonReader(UIntPtr.Zero);
         }
         
         public override System.Type GetSystemType() {

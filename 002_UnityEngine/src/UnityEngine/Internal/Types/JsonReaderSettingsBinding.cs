@@ -12,8 +12,7 @@ namespace UnityEngine.Internal.Types {
         
         public override object CreateInstance() {
             // UIntPtr.Zero is passed; no other constructor of this type is used here.
-            JsonReaderSettings result = new JsonReaderSettings(UIntPtr.Zero);
-            return result;
+            return new JsonReaderSettings(UIntPtr.Zero);
         }
         
         public override System.Type GetSystemType() {

@@ -11,8 +11,7 @@ namespace UnityEngine.Internal.Types {
         
         public override object CreateInstance() {
             // UIntPtr.Zero is passed; no other constructor is used here.
-            JsonWriter result = new JsonWriter(UIntPtr.Zero);
-            return result;
+            return new JsonWriter(UIntPtr.Zero);
         }
         
         public override System.Type GetSystemType() {
