@@ -18,9 +18,9 @@ namespace JsonFx.Json
 			foreach (var ancestor in ancestors)
 			{
 				yield return ancestor;
-				foreach (var interfaceType in EnumerateInheritedTypes(ancestor))
+				foreach (var inheritedType in EnumerateInheritedTypes(ancestor))
 				{
-					yield return interfaceType;
+					yield return inheritedType;
 				}
 			}
 		}
